@@ -49,7 +49,7 @@ void EndFrame () {
 	if (script == null)
 		return;
 	var active = script.GetType ().GetFields ().Select (field => field.GetValue (script)).OfType<GameObject> ().Where (o => o.activeInHierarchy);
-	var flags = new[] { typeof (helicopter), typeof (helicopterlevelselection) }.SelectMany (type => type.GetFields (BindingFlags.Public | BindingFlags.Static)).Where (field => (bool)field.GetValue (null));
+	var flags = new[] { typeof (helicopter), typeof (helicopterlevelselection) }.SelectMany (scriptType => scriptType.GetFields (BindingFlags.Public | BindingFlags.Static)).Where (field => (bool)field.GetValue (null));
 	var ads = AdsManager.Instance;
 	Console.WriteLine ($"scene {scene}");
 	Console.WriteLine ($"  active: {string.Join (" ", active.Select (o => o.name))}");
